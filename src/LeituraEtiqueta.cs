@@ -10,9 +10,9 @@ namespace IxmeTra {
     class LeituraEtiqueta {
 
         /** String que guarda o nome do arquivo para envio de dados **/
-        private string arquivo = @"C:\AlteNo\PRT_LMS\arquivo.txt";
-        const String nomeArq = "arquivo.txt";
-        const String caminhoArq = @"C:\AlteNo\PRT_LMS";
+        private string arquivo = App_Util.Constants.ArquivoEtiq;
+        const String nomeArq = App_Util.Constants.NomeArqEtiq;
+        const String caminhoArq = App_Util.Constants.CaminhoArqEtiq;
 
         private bool imprimirEtiqueta = false;
 

@@ -7,9 +7,9 @@ namespace IxmeTra {
     /// Loads "codigo,tipo,descricao" product lines used to turn service codes into descriptions.
     /// </summary>
     class LeituraProduto {
-        private string arquivo = @"C:\AlteNo\produto.txt";
-        const String nomeArq = "produto.txt";
-        const String caminhoArq = @"C:\AlteNo";
+        private string arquivo = App_Util.Constants.ArquivoProduto;
+        const String nomeArq = App_Util.Constants.NomeArqProduto;
+        const String caminhoArq = App_Util.Constants.CaminhoArqs;
 
         public List<Produto> lerArq() {
             List<Produto> lista = new List<Produto>();

@@ -20,7 +20,7 @@ namespace IxmeTra.App_Leitura {
             List<String> lista = new List<String>();
 
             try {
-                FileStream fs = new FileStream(@"C:\AlteNo\param.txt", FileMode.Open);
+                FileStream fs = new FileStream(App_Util.Constants.ArquivoParam, FileMode.Open);
                 StreamReader sr = new StreamReader(fs);
 
                 string linha = "";
