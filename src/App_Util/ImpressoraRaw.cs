@@ -52,13 +52,18 @@ namespace IxmeTra.App_Util {
                 DOCINFOA di = new DOCINFOA { pDocName = Constants.NomePrograma, pDataType = "RAW" };
                 int written = 0;
                 bool ok = StartDocPrinter(hPrinter, 1, di) != 0;
+                // The error is taken right after the failing call, before the closing calls
+                // overwrite it.
+                int erro = Marshal.GetLastWin32Error();
                 if (ok) {
-                    ok = StartPagePrinter(hPrinter) && WritePrinter(hPrinter, bytes, bytes.Length, out written);
+                    ok = StartPagePrinter(hPrinter) && WritePrinter(hPrinter, bytes, bytes.Length, out written)
+                        && written == bytes.Length;
+                    erro = Marshal.GetLastWin32Error();
                     EndPagePrinter(hPrinter);
                     EndDocPrinter(hPrinter);
                 }
-                if (!ok || written != bytes.Length) {
-                    throw new Win32Exception(Marshal.GetLastWin32Error());
+                if (!ok) {
+                    throw new Win32Exception(erro);
                 }
             } finally {
                 ClosePrinter(hPrinter);
