@@ -73,7 +73,7 @@ namespace IxmeTra {
             if (pouch != null) {
                 campos = new LeituraLayout().layoutPouch(pouch, produtos, parametro);
                 documentos.Add(lang == "PPLA" ? LayoutEtiqueta.pplaPouch(pouch, campos)
-                    : lang == "ZPL2" ? LayoutEtiqueta.zpl2Pouch(pouch, campos) : LayoutEtiqueta.epl2Pouch(pouch, campos));
+                    : lang == "ZPL2" ? LayoutEtiqueta.zpl2Pouch(pouch, campos.Select(c => c.EndsWith("^FD") ? c + "^FS" : c).ToList()) : LayoutEtiqueta.epl2Pouch(pouch, campos));
             } else {
                 etiqueta.qtdeLabel = (int)qtdeSpinner.Value;
                 etiqueta.fromPage = (int)spnFromPage.Value;

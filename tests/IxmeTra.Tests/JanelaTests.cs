@@ -145,6 +145,25 @@ namespace IxmeTra.Tests {
         }
 
         [Fact]
+        public void PouchZpl2SemDestinoFechaOsCampos() {
+            Ambiente.Preparar("exportacao-pouch.txt");
+            string[] dados = File.ReadAllLines(Ambiente.Pasta + "/PRT_LMS/arquivo.txt");
+            dados[5] = "BSB,,";
+            Ambiente.Escrever("PRT_LMS/arquivo.txt", dados);
+            using (formImprimir form = Abrir("ZPL2")) {
+                form.btnImprimir.PerformClick();
+            }
+            string recebido = Ambiente.Recebido("Teste").Replace("\r", "");
+            Assert.DoesNotContain("^FD\n", recebido);
+            // Every one of the 28 fields of the pouch section is there, each closed.
+            Assert.Equal(28, Contar(recebido, "^FS\n"));
+            Assert.StartsWith("^XA^PW0820^LH0000,0025\n^FO0300,0020^A0N,70,60^FDPOUCH^FS\n", recebido);
+            Assert.Contains("^FO0020,0420^A0N,70,55^FDBSB^FS\n^FO0300,0385^A0N,28,22^FDDestino:^FS\n"
+                + "^FO0300,0420^A0N,70,55^FD^FS\n^FO0600,0430^A0N,50,40^FD^FS\n^FO0020,0500", recebido);
+            Assert.EndsWith("^FO0120,0760,^BCN,120,Y,N,N^FDP0012345678^FS\n^XZ\n", recebido);
+        }
+
+        [Fact]
         public void SemImpressoraAvisaSemFalhar() {
             using (formImprimir form = Abrir("ZPL2", "")) {
                 form.btnImprimir.PerformClick();
