@@ -63,9 +63,8 @@ namespace IxmeTra {
             }
 
             if (!etiqueta.pesoReal.ToUpper().EndsWith("KG")){
-                // A weight without a KG suffix gets "G" appended, while the taxed weight below
-                // gets "KG".
-                etiqueta.pesoReal = etiqueta.pesoReal + "G";
+                // A weight without a KG suffix gets "KG" appended, as the taxed weight below does.
+                etiqueta.pesoReal = etiqueta.pesoReal + "KG";
             }
 
             if (!etiqueta.pesoTaxado.ToUpper().EndsWith("KG")) {
@@ -93,9 +92,8 @@ namespace IxmeTra {
 
             etiqueta.codTpServico = etiqueta.codTpServico.ToUpper();
             // Left-padding with five zeros and then taking 16 characters keeps the first 11 input
-            // characters. An input of 11 or more characters gives exactly 16, and shorter input
-            // throws.
-            etiqueta.cdBarras = string.Format("{0}{1}", "00000", etiqueta.cdBarras);
+            // characters. Shorter input is first zero-padded to 11, so the result is always 16.
+            etiqueta.cdBarras = string.Format("{0}{1}", "00000", etiqueta.cdBarras.PadLeft(11, '0'));
             etiqueta.cdBarras = etiqueta.cdBarras.Substring(0, 16);
 
             if (etiqueta.tempoDisp.Trim().Length == 12) {
@@ -200,9 +198,9 @@ namespace IxmeTra {
         /** Layout ZPLII Txts **/
         public static string layoutZebraTxt(string eixoX, string eixoY, string orien, string hFont, string wFont, string texto) {
 
-            if (texto.Equals("")) {
-                // With empty text the field is left open (^FD with no ^FS) so the caller can
-                // append the data and close it.
+            if (texto == null || texto.Equals("")) {
+                // With empty or null text the field is left open (^FD with no ^FS) so the caller
+                // can append the data and close it.
                 return string.Format("^FO{0},{1}^A0{2},{3},{4}^FD", eixoX, eixoY, orien, hFont, wFont);
             }
             return string.Format("^FO{0},{1}^A0{2},{3},{4}^FD{5}^FS",

@@ -167,14 +167,13 @@ namespace IxmeTra
             epl2.AppendLine("A0700,0950,1,2,2,1,N,\"/\"");
             epl2.AppendLine("A0700,0970,1,2,2,1,N,\"" + etiqueta.nrVolume + "\"");
 
-            // Substring throws ArgumentOutOfRangeException when cdBarras has fewer than 16
-            // characters, and it overwrites the field on the caller's object, so the Etiqueta
-            // keeps the cut value after this returns.
-            etiqueta.cdBarras = etiqueta.cdBarras.Substring(0, 16);
+            // At most 16 characters of the barcode print before the counter; the caller's
+            // Etiqueta keeps its own value.
+            string cdBarras = etiqueta.cdBarras.Length > 16 ? etiqueta.cdBarras.Substring(0, 16) : etiqueta.cdBarras;
 
-            epl2.AppendLine("B0165,0140,1,1,3,0,100,B,\"" + etiqueta.cdBarras + "\"C1");
+            epl2.AppendLine("B0165,0140,1,1,3,0,100,B,\"" + cdBarras + "\"C1");
 
-            epl2.AppendLine("B0150,1030,0,1,3,0,80,B,\"" + etiqueta.cdBarras + "\"C1");
+            epl2.AppendLine("B0150,1030,0,1,3,0,80,B,\"" + cdBarras + "\"C1");
 
             foreach (string campo in campos)
             {
@@ -236,11 +235,10 @@ namespace IxmeTra
             epl2.AppendLine("A0740,0230,0,2,1,2,N,\"/\"");
             epl2.AppendLine("A0760,0230,0,2,1,2,N,\"" + etiqueta.nrVolume + "\"");
 
-            // Like epl2, this fails on barcodes shorter than 16 characters and leaves the cut
-            // value in etiqueta.cdBarras.
-            etiqueta.cdBarras = etiqueta.cdBarras.Substring(0, 16);
+            // Like epl2, at most 16 characters, without changing etiqueta.cdBarras.
+            string cdBarras = etiqueta.cdBarras.Length > 16 ? etiqueta.cdBarras.Substring(0, 16) : etiqueta.cdBarras;
 
-            epl2.AppendLine("B0145,1035,0,1,3,0,80,B,\"" + etiqueta.cdBarras + "\"C1");
+            epl2.AppendLine("B0145,1035,0,1,3,0,80,B,\"" + cdBarras + "\"C1");
 
             foreach (string campo in campos)
             {

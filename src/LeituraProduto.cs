@@ -24,11 +24,15 @@ namespace IxmeTra {
 
                 /** Adicionar linha em uma lista **/
                 while ((linha = sr.ReadLine()) != null) {
-                    // Lines starting with "||" are comments. Every other line needs at least two
-                    // commas, and a description containing a comma is cut at that comma.
+                    // Lines starting with "||" are comments. A line with fewer than two commas,
+                    // a blank one included, is skipped, and a description containing a comma is
+                    // cut at that comma.
                     if (!(linha.StartsWith("||"))) {
                         /** Quebrar a linha **/
                         String[] aux = linha.Split(',');
+                        if (aux.Length < 3) {
+                            continue;
+                        }
 
                         /** Guarda residuo da quebra das linhas em uma unidade de Produto **/
                         prod.codigo = aux[0].Trim();

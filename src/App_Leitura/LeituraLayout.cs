@@ -1063,8 +1063,6 @@ namespace IxmeTra.App_Leitura {
                                     if (Valida.tarjaTpServico(etiqueta, produtos) == true) {
                                         layout.campo = restoString[0];
                                         layoutGerals.Add(layout.campo);
-                                        layout.texto = layout.tarjaTipoServPri;
-                                        layoutGerals.Add(layout.campo + layout.texto);
                                     }
                                 }
                                 continue;
@@ -1952,9 +1950,9 @@ namespace IxmeTra.App_Leitura {
                                 }
                                 continue;
                             // The box lines carry five values: x, y, bBox, width, height. Without
-                            // priority all five come from the file. With priority, some of them
-                            // are taken from Layout fields instead: value 3 always, and value 0
-                            // when tarjaTpServicoPrioridade is false.
+                            // priority all five come from the file. With priority, value 3 is
+                            // taken from Layout instead: hBoxPriEx when tarjaTpServicoPrioridade
+                            // is true, hBoxPriStan when it is false.
                             case "boxTpServico":
                                 if (Valida.ValidaPrioridade(etiqueta, produtos, parametro) == true) {
                                     if (Valida.tarjaTpServicoPrioridade(etiqueta, produtos, parametro) == true) {
@@ -1966,10 +1964,10 @@ namespace IxmeTra.App_Leitura {
                                         layoutGerals.Add(Formatar.layoutEPL2Tarja(layout.eixoX, layout.eixoY, layout.bBox, layout.wBox,
                                             layout.hBox));
                                     } else {
-                                        layout.eixoX = layout.hBoxPriStan;
+                                        layout.eixoX = listaVarFonte[0];
                                         layout.eixoY = listaVarFonte[1];
                                         layout.bBox = listaVarFonte[2];
-                                        layout.wBox = layout.hBoxPriEx;
+                                        layout.wBox = layout.hBoxPriStan;
                                         layout.hBox = listaVarFonte[4];
                                         layoutGerals.Add(Formatar.layoutEPL2Tarja(layout.eixoX, layout.eixoY, layout.bBox, layout.wBox,
                                             layout.hBox));

@@ -52,9 +52,12 @@ namespace IxmeTra.App_Leitura {
             for (int i = 0; i < listaSysParam.Count; i++) {
                 tt = listaSysParam[i];
 
-                // A line without '=' yields a single part, so partesParam[1] throws; a value that
-                // itself contains '=' keeps only the text before the second '='.
-                List<String> partesParam = tt.Split('=').ToList();
+                // Split at the first '=' only, so a value keeps any '=' of its own. A line
+                // without '=', a blank one included, names no parameter and is skipped.
+                List<String> partesParam = tt.Split(new[] { '=' }, 2).ToList();
+                if (partesParam.Count < 2) {
+                    continue;
+                }
 
                 /** Pegar o parametro **/
                 String nomeParam = partesParam[0].Trim();

@@ -1,6 +1,7 @@
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
+using IxmeTra.App_Model;
 using IxmeTra.Properties;
 using Xunit;
 
@@ -98,6 +99,40 @@ namespace IxmeTra.Tests {
             Assert.Contains("A0200,0130,0,2,1,1,N,\"AWB:\"", linhas);
             int fim = System.Array.IndexOf(linhas, "?");
             Assert.Equal(new[] { "2", "00002", "P2,0001" }, linhas.Skip(fim + 1).Take(3));
+        }
+
+        [Fact]
+        public void EtiquetaZpl2CodigoCurtoEServicoSemProduto() {
+            string[] dados = File.ReadAllLines(Ambiente.Pasta + "/PRT_LMS/arquivo.txt");
+            dados[2] = "400123";
+            dados[11] = "1,2,S,N,XYZ";
+            Ambiente.Escrever("PRT_LMS/arquivo.txt", dados);
+            using (formImprimir form = Abrir("ZPL2")) {
+                form.btnImprimir.PerformClick();
+                Assert.Contains("Enviado", form.lblMensagem.Text);
+            }
+            Assert.Contains("^FD000000000040012300001^FS", Ambiente.Recebido("Teste"));
+        }
+
+        [Fact]
+        public void TarjaDoServicoConformeAPrioridade() {
+            // Standard service with priority: the EPL2 band keeps the file's x, with the standard width.
+            Ambiente.Escrever("param.txt", "tempoDisp=EXP", "prioridadeRemetente=VIP", "ServicoPriori=EXP,STD");
+            string[] dados = File.ReadAllLines(Ambiente.Pasta + "/PRT_LMS/arquivo.txt");
+            dados[11] = "1,2,S,N,STD";
+            Ambiente.Escrever("PRT_LMS/arquivo.txt", dados);
+            using (formImprimir form = Abrir("EPL2")) {
+                form.btnImprimir.PerformClick();
+            }
+            Assert.Contains("X0200,0020,0080,0960,0100", File.ReadAllLines("Teste.prn"));
+
+            // Express service without priority: no PPLA priority band.
+            Ambiente.Preparar();
+            Ambiente.Escrever("param.txt", "tempoDisp=EXP", "prioridadeRemetente=OURO", "ServicoPriori=EXP");
+            using (formImprimir form = Abrir("PPLA")) {
+                form.btnImprimir.PerformClick();
+            }
+            Assert.DoesNotContain(new Layout().tarjaTipoServPri, Ambiente.Recebido("Teste"));
         }
 
         [Fact]

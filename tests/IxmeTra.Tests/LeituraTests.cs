@@ -18,7 +18,7 @@ namespace IxmeTra.Tests {
 
         [Fact]
         public void ProdutosSemComentarios() {
-            Ambiente.Escrever("produto.txt", "|| codigo,tipo,descricao", " EXP , E , EXPRESSO ", "||STD,S,STANDARD", "ECO,S,ECONOMICO");
+            Ambiente.Escrever("produto.txt", "|| codigo,tipo,descricao", "", " EXP , E , EXPRESSO ", "||STD,S,STANDARD", "ECO,S,ECONOMICO");
             List<Produto> produtos = new LeituraProduto().lerArq();
             Assert.Equal(new[] { "EXP", "ECO" }, produtos.Select(p => p.codigo));
             Assert.Equal("E", produtos[0].tipo);
@@ -27,7 +27,7 @@ namespace IxmeTra.Tests {
 
         [Fact]
         public void ParametrosUltimaLinhaVale() {
-            Ambiente.Escrever("param.txt", "|| version=0.0.1", "version=1.0", "version = 2.0", "dataVersion=01/12/2026",
+            Ambiente.Escrever("param.txt", "|| version=0.0.1", "version=1.0", "", "version = 2.0", "dataVersion=01/12/2026",
                 "tempoDisp=N", "prioridadeRemetente=VIP, OURO", "ServicoPriori=EXP,STD", "outro=1");
             Parametro parametro = new LeituraParametro().layoutSys();
             Assert.Equal("2.0", parametro.version);

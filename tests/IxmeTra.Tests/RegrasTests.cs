@@ -84,7 +84,7 @@ namespace IxmeTra.Tests {
             Assert.Equal("exp", ConfigSettings.Default.tempoDisp);
             Assert.Equal("CWB", etiqueta.baseDest);
             Assert.Equal("POA", etiqueta.baseTransf);
-            Assert.Equal("10G", etiqueta.pesoReal);
+            Assert.Equal("10KG", etiqueta.pesoReal);
             Assert.Equal("15KG", etiqueta.pesoTaxado);
             Assert.Equal("90020-008", etiqueta.cepDest);
             Assert.Equal("0131010", etiqueta.cepRemet);
