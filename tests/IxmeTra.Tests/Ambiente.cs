@@ -30,6 +30,13 @@ namespace IxmeTra.Tests {
             File.WriteAllLines(Pasta + "/" + arquivo, linhas);
         }
 
+        /// <summary>Replaces one line of the export that Preparar laid out.</summary>
+        public static void Exportar(int linha, string valor) {
+            string[] dados = File.ReadAllLines(Pasta + "/PRT_LMS/arquivo.txt");
+            dados[linha] = valor;
+            Escrever("PRT_LMS/arquivo.txt", dados);
+        }
+
         public static string Recebido(string impressora) {
             return File.ReadAllText(impressora + ".prn");
         }

@@ -103,10 +103,8 @@ namespace IxmeTra.Tests {
 
         [Fact]
         public void EtiquetaZpl2CodigoCurtoEServicoSemProduto() {
-            string[] dados = File.ReadAllLines(Ambiente.Pasta + "/PRT_LMS/arquivo.txt");
-            dados[2] = "400123";
-            dados[11] = "1,2,S,N,XYZ";
-            Ambiente.Escrever("PRT_LMS/arquivo.txt", dados);
+            Ambiente.Exportar(2, "400123");
+            Ambiente.Exportar(11, "1,2,S,N,XYZ");
             using (formImprimir form = Abrir("ZPL2")) {
                 form.btnImprimir.PerformClick();
                 Assert.Contains("Enviado", form.lblMensagem.Text);
@@ -118,9 +116,7 @@ namespace IxmeTra.Tests {
         public void TarjaDoServicoConformeAPrioridade() {
             // Standard service with priority: the EPL2 band keeps the file's x, with the standard width.
             Ambiente.Escrever("param.txt", "tempoDisp=EXP", "prioridadeRemetente=VIP", "ServicoPriori=EXP,STD");
-            string[] dados = File.ReadAllLines(Ambiente.Pasta + "/PRT_LMS/arquivo.txt");
-            dados[11] = "1,2,S,N,STD";
-            Ambiente.Escrever("PRT_LMS/arquivo.txt", dados);
+            Ambiente.Exportar(11, "1,2,S,N,STD");
             using (formImprimir form = Abrir("EPL2")) {
                 form.btnImprimir.PerformClick();
             }
@@ -182,9 +178,7 @@ namespace IxmeTra.Tests {
         [Fact]
         public void PouchZpl2SemDestinoFechaOsCampos() {
             Ambiente.Preparar("exportacao-pouch.txt");
-            string[] dados = File.ReadAllLines(Ambiente.Pasta + "/PRT_LMS/arquivo.txt");
-            dados[5] = "BSB,,";
-            Ambiente.Escrever("PRT_LMS/arquivo.txt", dados);
+            Ambiente.Exportar(5, "BSB,,");
             using (formImprimir form = Abrir("ZPL2")) {
                 form.btnImprimir.PerformClick();
             }
