@@ -134,10 +134,10 @@ namespace IxmeTra {
             foreach (Produto prod in produtos) {
                 if (etiqueta.codTpServico.Equals(prod.codigo)) {
                     etiqueta.tpServico = prod.descricao;
-                    if (etiqueta.tpServico.Length < 16) {
+                    if (etiqueta.tpServico.Length < App_Util.Constants.TamanhoMaxDescProduto) {
                         break;
                     } else {
-                        etiqueta.tpServico = etiqueta.tpServico.Substring(0, 16);
+                        etiqueta.tpServico = etiqueta.tpServico.Substring(0, App_Util.Constants.TamanhoMaxDescProduto);
                         break;
                     }
                 }
@@ -156,10 +156,10 @@ namespace IxmeTra {
             foreach (Produto prod in produtos) {
                 if (pouch.tpServico.Equals(prod.codigo)) {
                     pouch.tpServico = prod.descricao;
-                    if (pouch.tpServico.Length < 16) {
+                    if (pouch.tpServico.Length < App_Util.Constants.TamanhoMaxDescProduto) {
                         break;
                     } else {
-                        pouch.tpServico = pouch.tpServico.Substring(0, 16);
+                        pouch.tpServico = pouch.tpServico.Substring(0, App_Util.Constants.TamanhoMaxDescProduto);
                         break;
                     }
                 }

@@ -20,8 +20,8 @@ namespace IxmeTra.App_Leitura {
         /// at compile time.
         /// </summary>
         private string arquivo = caminhoArq + "\\" + nomeArq;
-        private const string nomeArq = "layout.txt";
-        private const string caminhoArq = "C:\\PELNEVIKEtiqueta";
+        private const string nomeArq = Constants.NomeArqLayout;
+        private const string caminhoArq = Constants.CaminhoArqs;
         /// <summary>
         /// Holds the language key of the latest call. Both public methods overwrite it before use.
         /// lerArq takes a parameter with the same name, which hides this field inside that method.
