@@ -12,16 +12,12 @@ namespace IxmeTra {
         /// "12/15". When nrVolume &lt; 10, i is assumed to be below 10 as well.
         /// </summary>
         public static string volume(int i, int nrVolume) {
-            String volume = "";
             if(nrVolume < 10){
-                volume = string.Format("0{0}/0{1}", i, nrVolume);
-                return volume;
+                return string.Format("0{0}/0{1}", i, nrVolume);
             } else if(i < 10) {
-                volume = string.Format("0{0}/{1}", i, nrVolume);
-                return volume;
+                return string.Format("0{0}/{1}", i, nrVolume);
             }
-            volume = string.Format("{0}/{1}", i, nrVolume);
-            return volume;
+            return string.Format("{0}/{1}", i, nrVolume);
         }
 
         /// <summary>
@@ -29,21 +25,18 @@ namespace IxmeTra {
         /// "...00007". Input shorter than 16 characters throws in Substring.
         /// </summary>
         public static string cdBarrasVar(int i, string cdBarras) {
-            String cdBarrasVar = "";
             if (cdBarras.Length == 16){
-                cdBarrasVar = string.Format("{0}{1:D5}",cdBarras, i);
-                return cdBarrasVar;
+                return string.Format("{0}{1:D5}",cdBarras, i);
             }
             cdBarras = cdBarras.Substring(0, 16);
-            cdBarrasVar = string.Format("{0}{1:D5}",cdBarras, i);
-            return cdBarrasVar;
+            return string.Format("{0}{1:D5}",cdBarras, i);
         }
 
         /// <summary>
         /// Normalizes the label fields in place. The order matters: base swap, units, CEPs and
         /// phones first, then the product lookup on the upper-cased service code, then priority.
         /// </summary>
-        public static void layoutGeral(Etiqueta etiqueta, List<Produto> produtos, App_Model.Parametro parametro) {
+        public static void layoutGeral(Etiqueta etiqueta, List<Produto> produtos, Parametro parametro) {
 
             /** Nao encontrei uma forma melhor de melhorar o tempo disp **/
             ConfigSettings.Default.tempoDisp = etiqueta.codTpServico;
@@ -149,7 +142,7 @@ namespace IxmeTra {
         /// Upper-cases the remarks and replaces the service code with its product description,
         /// truncated to 16 characters. Remarks must not be null.
         /// </summary>
-        public static void layoutPouch(IxmeTra.App_Model.Pouch pouch, List<Produto> produtos) {
+        public static void layoutPouch(Pouch pouch, List<Produto> produtos) {
 
             /** Converte todo o campo remarks em caixa alta **/
             pouch.remarks = pouch.remarks.ToUpper();

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Text;
+using IxmeTra.App_Model;
 using IxmeTra.App_Util;
 
 namespace IxmeTra
@@ -43,7 +44,7 @@ namespace IxmeTra
         /// <summary>
         /// The pouch layouts send no quantity line, so the printer's default count applies.
         /// </summary>
-        public static string pplaPouch(IxmeTra.App_Model.Pouch pouch, List<string> campos)
+        public static string pplaPouch(Pouch pouch, List<string> campos)
         {
             StringBuilder ppla = new StringBuilder();
 
@@ -110,7 +111,7 @@ namespace IxmeTra
             return zpl2.ToString();
         }
 
-        public static string zpl2Pouch(IxmeTra.App_Model.Pouch pouch, List<string> campos)
+        public static string zpl2Pouch(Pouch pouch, List<string> campos)
         {
             StringBuilder zpl2 = new StringBuilder();
 
@@ -197,7 +198,7 @@ namespace IxmeTra
             return epl2.ToString();
         }
 
-        public static string epl2Pouch(IxmeTra.App_Model.Pouch pouch, List<string> campos)
+        public static string epl2Pouch(Pouch pouch, List<string> campos)
         {
             StringBuilder epl2 = new StringBuilder();
 

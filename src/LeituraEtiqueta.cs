@@ -17,7 +17,6 @@ namespace IxmeTra {
         private bool imprimirEtiqueta = false;
 
         public List<string> lerArq() {
-            int b = 0;
             List<string> lista = new List<string>();
 
             try {
@@ -29,7 +28,6 @@ namespace IxmeTra {
                 using (fs) {
                     while ((linha = sr.ReadLine()) != null) {
                         lista.Add(linha);
-                        b++;
                     }
                 }
             } catch (Exception e) {
@@ -53,7 +51,7 @@ namespace IxmeTra {
         /// An empty first column means every field sits one position later; both branches read the
         /// same fields with that shift.
         /// </summary>
-        public Etiqueta popularEtiqueta(List<string> dadosEtiq, List<Produto> produtos, App_Model.Parametro parametro){
+        public Etiqueta popularEtiqueta(List<string> dadosEtiq, List<Produto> produtos, Parametro parametro){
 
 
 
@@ -251,9 +249,9 @@ namespace IxmeTra {
         /// <summary>
         /// Uses the same one-column shift as popularEtiqueta when the first field is empty.
         /// </summary>
-        public IxmeTra.App_Model.Pouch popularPouch(List<String> dadosPouch, List<Produto> produtos) {
+        public Pouch popularPouch(List<String> dadosPouch, List<Produto> produtos) {
 
-            IxmeTra.App_Model.Pouch pouch = new IxmeTra.App_Model.Pouch();
+            Pouch pouch = new Pouch();
 
             String[] aux = null;
 

@@ -47,7 +47,6 @@ namespace IxmeTra.App_Leitura {
                 // mark. Accented captions saved in another code page come out altered.
                 var sr = new StreamReader(fs);
                 var texto = "";
-                var buscaTexto = "";
                 var continuaLeitura = 1;
                 var flagIni = 0;
                 var flagFim = 0;
@@ -80,8 +79,7 @@ namespace IxmeTra.App_Leitura {
                         if (flagIni > 0 && flagFim == 0 && !texto.StartsWith("//")) {
                             // The line is stored untrimmed. Trimming happens later, when the
                             // callers split it into name and values.
-                            buscaTexto = texto;
-                            arqLeitura.Add(buscaTexto);
+                            arqLeitura.Add(texto);
                         }
                     }
                     continuaLeitura++;
@@ -110,7 +108,6 @@ namespace IxmeTra.App_Leitura {
             // previous line. The only values meant to persist are the stored separator texts.
             Layout layout = new Layout();
             var layoutPouchs = new List<string>();
-            optionLayout = "";
             // PrinterLang is compared with Equals directly, so it must not be null. An empty
             // string means no language was chosen, and the default from
             // Formatar.linguagemImpressora is used instead.
@@ -979,7 +976,6 @@ namespace IxmeTra.App_Leitura {
         public List<string> layoutGeral(Etiqueta etiqueta, List<Produto> produtos, Parametro parametro) {
             Layout layout = new Layout();
             var layoutGerals = new List<string>();
-            optionLayout = "";
             optionLayout = formImprimir.PrinterLang;
             // Same rule as in layoutPouch: PrinterLang must not be null, and an empty value falls
             // back to Formatar.linguagemImpressora.

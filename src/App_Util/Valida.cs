@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using IxmeTra;
 using IxmeTra.App_Model;
 
 namespace IxmeTra.App_Util
@@ -188,10 +187,7 @@ namespace IxmeTra.App_Util
 
         public static String qtdeSpinner(Etiqueta etiqueta)
         {
-            Int32 value = 1;
-            value = etiqueta.qtdeLabel;
-
-            return string.Format("{0:D4}", value);
+            return string.Format("{0:D4}", etiqueta.qtdeLabel);
         }
     }
 }
