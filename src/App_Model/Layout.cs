@@ -55,7 +55,8 @@ namespace IxmeTra.App_Model {
         public string priEBBox = "0130";
 
         /// <summary>
-        /// Box heights for the priority band, one for express service and one for standard service.
+        /// Horizontal end of the EPL2 priority band box (the fourth value of X), one for express
+        /// service and one for standard service.
         /// </summary>
         public string hBoxPriEx = "0680";
         public string hBoxPriStan = "0960";
